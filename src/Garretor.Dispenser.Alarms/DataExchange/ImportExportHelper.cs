@@ -20,6 +20,14 @@ namespace Garretor.Dispenser.DataExchange
     public class ImportExportHelper
     {
         /// <summary>
+        /// 注册代码页编码，以便按gbk导出csv文件
+        /// </summary>
+        static ImportExportHelper()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
+        /// <summary>
         /// 将二维数组的数据导出到csv文件中
         /// </summary>
         /// <param name="data">要导出的数据</param>
@@ -249,7 +257,7 @@ namespace Garretor.Dispenser.DataExchange
                         //计算内容宽度插入合适的表格列宽
                         //同一列中自适应最宽的内容
                         int cellStrLen = System.Text.Encoding.Default.GetBytes(stringValue).Length + 1;
-                        int colWidth = sheet.GetColumnWidth(j);
+                        int colWidth = (int)sheet.GetColumnWidth(j);
                         if (colWidth < cellStrLen * 256)
                         {
                             sheet.SetColumnWidth(j, cellStrLen * 256);
