@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Garretor.Dispenser.DataExchange;
 using Garretor.Dispenser.Entities.Alarms;
@@ -121,7 +122,13 @@ namespace Garretor.Dispenser.Tests
             row.CreateCell(0).SetCellValue(1);
             row.CreateCell(1).SetCellValue(2);
             row.CreateCell(2).SetCellFormula("A2+B2");
-            workbook.CreateSheet("Second").CreateRow(0).CreateCell(0).SetCellValue("X");
+            // 表头从B列开始且C列为空，另有一个空表
+            ISheet second = workbook.CreateSheet("Second");
+            second.CreateRow(0).CreateCell(1).SetCellValue("X");
+            second.GetRow(0).CreateCell(3).SetCellValue("Z");
+            second.CreateRow(1).CreateCell(1).SetCellValue("x1");
+            second.GetRow(1).CreateCell(3).SetCellValue("z1");
+            workbook.CreateSheet("Third");
             using (var fs = File.Create(path))
             {
                 workbook.Write(fs);
@@ -131,17 +138,29 @@ namespace Garretor.Dispenser.Tests
             Assert.Equal("Sum", table.Columns[2].ColumnName);
             Assert.Equal("3", table.Rows[0]["Sum"]);
 
+            table = ImportExportHelper.ImportFromExcel(path, 1);
+            Assert.Equal(new object[] { "x1", "z1" }, table.Rows[0].ItemArray);
+            Assert.Empty(ImportExportHelper.ImportFromExcel(path, 2).Rows);
+
             List<DataTable> tables = ImportExportHelper.ImportFromExcel(path);
-            Assert.Equal(new[] { "First", "Second" }, new[] { tables[0].TableName, tables[1].TableName });
+            Assert.Equal(new[] { "First", "Second", "Third" }, tables.Select(x => x.TableName));
             Assert.Equal("X", tables[1].Columns[0].ColumnName);
+            Assert.Equal("z1", tables[1].Rows[0]["Z"]);
         }
 
         [Fact]
-        public void ImportFromExcel_MissingFileGivesNull()
+        public void ImportFromExcel_MissingOrUnreadableFileGivesNull()
         {
             string path = Path.Combine(dir, "missing.xlsx");
             Assert.Null(ImportExportHelper.ImportFromExcel(path, 0));
             Assert.Null(ImportExportHelper.ImportFromExcel(path));
+
+            // 不是工作簿的文件读取失败后也已释放
+            File.WriteAllText(path, "A,B");
+            Assert.Null(ImportExportHelper.ImportFromExcel(path, 0));
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            Assert.Null(ImportExportHelper.ImportFromExcel(path));
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]

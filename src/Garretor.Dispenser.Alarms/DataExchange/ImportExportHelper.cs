@@ -402,7 +402,7 @@ namespace Garretor.Dispenser.DataExchange
             try
             {
                 //简单文件打开方式
-                FileStream fileReader = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                using FileStream fileReader = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
                 //Excel工作簿对象
                 IWorkbook wk = null;
@@ -421,7 +421,7 @@ namespace Garretor.Dispenser.DataExchange
 
                 //读取指定的sheet
                 ISheet sheet = wk.GetSheetAt(Index);
-                if (sheet != null)
+                if (sheet != null && sheet.PhysicalNumberOfRows > 0) //空表返回空数据表
                 {
                     //取表头的单元格
                     IRow rowHeader = sheet.GetRow(0);
@@ -430,6 +430,8 @@ namespace Garretor.Dispenser.DataExchange
                     ICell cell;
                     DataColumn column;
                     string str;
+                    //表头单元格的列号对应的数据表列
+                    Dictionary<int, DataColumn> columns = new Dictionary<int, DataColumn>();
 
                     //取表头的名字作为数据表的列名
                     for (; t < num; t++)
@@ -442,6 +444,7 @@ namespace Garretor.Dispenser.DataExchange
                             {
                                 column = new DataColumn(str);
                                 dt.Columns.Add(column);
+                                columns[t] = column;
                             }
                         }
                     }
@@ -461,7 +464,7 @@ namespace Garretor.Dispenser.DataExchange
                         //遍历每一行的列
                         for (int j = row.FirstCellNum; j < num; j++)
                         {
-                            if ((row.GetCell(j) != null) && (row.GetCell(j).ToString().Trim() != string.Empty))
+                            if (columns.ContainsKey(j) && (row.GetCell(j) != null) && (row.GetCell(j).ToString().Trim() != string.Empty))
                             {
                                 if (row.GetCell(j).CellType == CellType.Formula)
                                 {
@@ -469,15 +472,15 @@ namespace Garretor.Dispenser.DataExchange
 
                                     if (value.CellType == CellType.Numeric)
                                     {
-                                        dataRow[j] = value.NumberValue;
+                                        dataRow[columns[j]] = value.NumberValue;
                                     }
                                     else if (value.CellType == CellType.String)
                                     {
-                                        dataRow[j] = value.StringValue.Replace("\"", "");
+                                        dataRow[columns[j]] = value.StringValue.Replace("\"", "");
                                     }
                                 }
                                 else
-                                    dataRow[j] = row.GetCell(j).ToString().Replace("\"", "");
+                                    dataRow[columns[j]] = row.GetCell(j).ToString().Replace("\"", "");
                             }
                         }
                         dt.Rows.Add(dataRow);
@@ -504,7 +507,7 @@ namespace Garretor.Dispenser.DataExchange
             try
             {
                 //简单文件打开方式
-                FileStream fileReader = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                using FileStream fileReader = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
                 //Excel工作簿对象
                 IWorkbook wk = null;
@@ -527,7 +530,7 @@ namespace Garretor.Dispenser.DataExchange
                     //依次读取每个sheet
                     ISheet sheet = wk.GetSheetAt(i);
                     dt.TableName = sheet.SheetName;
-                    if (sheet != null)
+                    if (sheet != null && sheet.PhysicalNumberOfRows > 0) //空表只取表名
                     {
                         //取表头的单元格
                         IRow rowHeader = sheet.GetRow(0);
@@ -536,6 +539,8 @@ namespace Garretor.Dispenser.DataExchange
                         ICell cell;
                         DataColumn column;
                         string str;
+                        //表头单元格的列号对应的数据表列
+                        Dictionary<int, DataColumn> columns = new Dictionary<int, DataColumn>();
 
                         //取表头的名字作为数据表的列名
                         for (; t < num; t++)
@@ -548,6 +553,7 @@ namespace Garretor.Dispenser.DataExchange
                                 {
                                     column = new DataColumn(str);
                                     dt.Columns.Add(column);
+                                    columns[t] = column;
                                 }
                             }
                         }
@@ -567,7 +573,7 @@ namespace Garretor.Dispenser.DataExchange
                             //遍历每一行的列
                             for (int idx = row.FirstCellNum; idx < num; idx++)
                             {
-                                if ((row.GetCell(idx) != null) && (row.GetCell(idx).ToString().Trim() != string.Empty))
+                                if (columns.ContainsKey(idx) && (row.GetCell(idx) != null) && (row.GetCell(idx).ToString().Trim() != string.Empty))
                                 {
                                     if (row.GetCell(idx).CellType == CellType.Formula)
                                     {
@@ -575,15 +581,15 @@ namespace Garretor.Dispenser.DataExchange
 
                                         if (value.CellType == CellType.Numeric)
                                         {
-                                            dataRow[idx] = value.NumberValue;
+                                            dataRow[columns[idx]] = value.NumberValue;
                                         }
                                         else if (value.CellType == CellType.String)
                                         {
-                                            dataRow[idx] = value.StringValue.Replace("\"", "");
+                                            dataRow[columns[idx]] = value.StringValue.Replace("\"", "");
                                         }
                                     }
                                     else
-                                        dataRow[idx] = row.GetCell(idx).ToString().Replace("\"", "");
+                                        dataRow[columns[idx]] = row.GetCell(idx).ToString().Replace("\"", "");
                                 }
                             }
                             dt.Rows.Add(dataRow);
